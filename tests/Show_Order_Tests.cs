@@ -61,4 +61,10 @@ public class Show_Order_Tests
         Assert.Equal("", answer);
         Assert.Equal(before, (long)Scalar("select count(*) from users"));
     }
+
+    [Fact]
+    public async Task Without_parm_answers_nothing()
+    {
+        Assert.Equal("", await Http.GetStringAsync(Site));
+    }
 }

@@ -14,7 +14,7 @@ namespace JS
         protected void Page_Load(object sender, EventArgs e)
         {
             string json = "";
-            string parm = Request.QueryString["parm"].ToString();
+            string parm = Request.QueryString["parm"];
             if (parm == "List")
             {
                 json = doList();
