@@ -26,8 +26,8 @@ namespace JS
                 if (strJson != null && strJson != "")
                 {
                     string strRtn = "";
-                    Show_Orders_Service gvd = new Show_Orders_Service();
-                    int rtn = gvd.doInsert(strJson);
+                    Show_Orders_Service service = new Show_Orders_Service();
+                    int rtn = service.doInsert(strJson);
                     strRtn = "{totalPorperty:" + rtn + "}";
                     Response.Write(strRtn);
                 }
