@@ -13,23 +13,19 @@ namespace JS
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            string json = "";
             string parm = Request.QueryString["parm"];
             if (parm == "List")
             {
-                json = doList();
-                Response.Write(json);
+                Response.Write(doList());
             }
             if (parm == "user")
             {
                 string strJson = Request.QueryString["str"];
                 if (strJson != null && strJson != "")
                 {
-                    string strRtn = "";
                     Show_Orders_Service service = new Show_Orders_Service();
                     int rtn = service.doInsert(strJson);
-                    strRtn = "{totalPorperty:" + rtn + "}";
-                    Response.Write(strRtn);
+                    Response.Write("{totalPorperty:" + rtn + "}");
                 }
             }
         }
@@ -41,8 +37,7 @@ namespace JS
             JavaScriptSerializer JSS = new JavaScriptSerializer();
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             JSS.Serialize(list, sb);
-            string jsonText = sb.ToString();
-            return jsonText;
+            return sb.ToString();
         }
     }
 }
